@@ -119,31 +119,31 @@ namespace WindowsDemoCSharp
         }
         private void ShowStatus(Rizsoft.PDF.rzPDFCreator rz)
         {
-            int status = 0;
+            int errorCount = 0;
             System.Text.StringBuilder warnings = new System.Text.StringBuilder();
             this.txtStatus.Text = string.Empty;
 
             string timestamp = DateTime.Now.ToString("hh:mm:ss");
-            string error = string.Empty;
+            string message = string.Empty;
             foreach (Rizsoft.PDF.Entities.Warning warning in rz.Warnings)
             {
                 if (warning.WarningType == Rizsoft.PDF.Entities.WarningType.Error)
-                    status++;
+                    errorCount++;
 
                 warnings.Append(Enum.GetName(typeof(Rizsoft.PDF.Entities.WarningType), warning.WarningType) + " - " + warning.Message + Environment.NewLine);
             }
-            error = "[" + timestamp + "] ";
+            message = "[" + timestamp + "] ";
 
             if (warnings.Length == 0)
-                error += "Successfully created file.";
+                message += "Successfully created file.";
             else
             {
-                if (status == 0)
-                    error += "Successfully created file with warnings (See below)." + Environment.NewLine + warnings.ToString();
+                if (errorCount == 0)
+                    message += "Successfully created file with warnings (See below)." + Environment.NewLine + warnings.ToString();
                 else
-                    error += "Error creating PDF file (See below)." + Environment.NewLine + warnings.ToString();
+                    message += "Error creating PDF file (See below)." + Environment.NewLine + warnings.ToString();
             }
-            this.txtStatus.Text = error;
+            this.txtStatus.Text = message;
         }
 		/// <summary>
 		/// Clean up any resources being used.
